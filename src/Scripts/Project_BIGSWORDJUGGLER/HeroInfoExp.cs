@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class HeroInfoExp : XMonoObject
+{
+	protected override void OnUpdate ()
+	{
+		base.OnUpdate ();
+		string s = "Exp : ";
+		s = s.Append(XSingletonMonoObject<ExponentTableManager>.Instance.StringTable().ValueToStringWithExponent(XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().heroData.exp));
+		s = s.Append(" / ");
+		s = s.Append(XSingletonMonoObject<ExponentTableManager>.Instance.StringTable().ValueToStringWithExponent(HeroData.ExpToReachLevel(XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().heroData.level + 1)));
+		GetComponent<Text>().text = s;
+	}
+}

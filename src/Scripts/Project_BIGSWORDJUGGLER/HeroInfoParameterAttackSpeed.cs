@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class HeroInfoParameterAttackSpeed : XMonoObject
+{
+	protected override void OnUpdate ()
+	{
+		base.OnUpdate ();
+		string s = "Attack Speed : ";
+		s = s.Append(XSingletonMonoObject<ExponentTableManager>.Instance.StringTable().ValueToStringWithExponent(
+			XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().heroData.Parameter(HeroParameter.Type.AttackSpeed).Value() * 100f
+			)
+			);
+		s = s.Append("%");
+		GetComponent<Text>().text = s;
+		if(XSingletonMonoObject<DungeonTouchManager>.Instance.ValidTouchUnitCount() > 0)
+		{
+			GetComponent<Text>().color = XColorHelper.Create(223f / 255f, 72f / 255f, 72f / 255f);
+		}
+		else
+		{
+			GetComponent<Text>().color = XColorHelper.Create(1f, 1f, 1f);
+		}
+	}
+}

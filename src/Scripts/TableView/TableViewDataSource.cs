@@ -1,0 +1,12 @@
+namespace Prinovio
+{
+	/// <summary>
+	/// DataSource inteface of TableView
+	/// </summary>
+	public interface ITableViewDataSource
+	{
+		int GetNumberOfRowsForTableView(TableView tableView);
+		float GetHeightForRowInTableView(TableView tableView, int row);
+		TableViewCell GetCellForRowInTableView(TableView tableView, int row);
+	}
+}

@@ -1,0 +1,4 @@
+public interface IXGameObjectMemoryPoolInterface
+{
+	void AwakeFromGameObjectMemoryPool();
+}

@@ -1,0 +1,4 @@
+public interface IXLogger
+{
+	void Log();
+}

@@ -1,0 +1,5 @@
+public interface IXMemoryStream
+{
+	void WriteTo(XMemoryStream memoryStream);
+	void ReadFrom(XMemoryStream memoryStream);
+}
