@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public static class XAnimatorExtension
+{
+	public static float CurrentPlaybackTime (this Animator thisAnimator)
+	{
+		return thisAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime;
+	}
+}

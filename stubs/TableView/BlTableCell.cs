@@ -1,0 +1,4 @@
+// Stand-in for the table-view plug-in's BlTableCell: type only; src/Scripts/TableView's interfaces name it and nothing calls it.
+public class BlTableCell
+{
+}
