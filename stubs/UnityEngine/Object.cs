@@ -1,4 +1,6 @@
 // Stand-in for Unity's UnityEngine.Object (Unity is the host and is not rebuilt here): a destroyed object compares equal to null, as in Unity.
+// == and != only add Unity's destroyed-equals-null; Equals and GetHashCode stay by reference
+#pragma warning disable CS0660, CS0661
 namespace UnityEngine
 {
 	public class Object
@@ -16,7 +18,7 @@ namespace UnityEngine
 
 		public static T FindObjectOfType<T> () where T : Object
 		{
-			foreach (GameObject gameObject in GameObject.scene.ToArray())
+			foreach (GameObject gameObject in GameObject.scene)
 			{
 				if (gameObject.activeInHierarchy && gameObject.GetComponent<T>() is T found)
 					return found;
@@ -34,16 +36,6 @@ namespace UnityEngine
 		public static bool operator != (Object a, Object b)
 		{
 			return !(a == b);
-		}
-
-		public override bool Equals (object other)
-		{
-			return base.Equals(other);
-		}
-
-		public override int GetHashCode ()
-		{
-			return base.GetHashCode();
 		}
 	}
 }
