@@ -43,4 +43,15 @@ public class TouchTests : SceneTest
 		DungeonScene.Wait(0.3f);
 		Assert.Equal(0, DungeonTouchManager.Instance.ValidTouchUnitCount());
 	}
+
+	[Fact]
+	public void TheBattleFieldsScreenRectangleStandsOnItsPivot ()
+	{
+		RectTransform battleField = (RectTransform)BattleField;
+		battleField.pivot = new Vector2(0.5f, 0);
+		DungeonScene.Tap(360, 1050);
+		Assert.Equal(1, DungeonTouchManager.Instance.ValidTouchUnitCount());
+		DungeonScene.Tap(360, 750);
+		Assert.Equal(1, DungeonTouchManager.Instance.ValidTouchUnitCount());
+	}
 }

@@ -17,11 +17,11 @@ public static class XTransformExtension
 		thisTransform.position = thisTransform.position.Move(moveX, moveY, 0);
 	}
 
-	// the rectangle in screen pixels: on a Screen Space Overlay canvas the world position is the pixel position
+	// the rectangle in screen pixels: on a Screen Space Overlay canvas the world corners are pixel positions
 	public static Rect RectScreenCoordinate (this RectTransform thisTransform)
 	{
-		Vector3 center = thisTransform.position;
-		Vector2 size = thisTransform.sizeDelta;
-		return new Rect(center.x - size.x / 2, center.y - size.y / 2, size.x, size.y);
+		Vector3[] corners = new Vector3[4];
+		thisTransform.GetWorldCorners(corners);
+		return new Rect(corners[0].x, corners[0].y, corners[2].x - corners[0].x, corners[2].y - corners[0].y);
 	}
 }
