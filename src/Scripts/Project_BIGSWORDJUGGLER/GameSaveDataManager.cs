@@ -45,8 +45,8 @@ public class GameSaveDataManager : XSingleton<GameSaveDataManager>
 		save.Write(version);
 		
 		XMemoryStream saveData = new XMemoryStream();
-		saveData.Write(XSingletonMonoObject<DungeonManager>.Instance.CurrentDungeonController());
-		saveData.Write(XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController());
+		saveData.Write(DungeonManager.Instance.CurrentDungeonController());
+		saveData.Write(HeroManager.Instance.CurrentHeroController());
 		
 		saveData.Position = 0;
 		save.Write(XEncryptionAES.Encrypt256(saveData.ReadBytes(), EncryptionKey()));
@@ -82,10 +82,10 @@ public class GameSaveDataManager : XSingleton<GameSaveDataManager>
 		
 		decrypt.Position = 0;
 		
-		XSingletonMonoObject<DungeonManager>.Instance.CurrentDungeonController().ReadFrom(decrypt);
-		XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().ReadFrom(decrypt);
+		DungeonManager.Instance.CurrentDungeonController().ReadFrom(decrypt);
+		HeroManager.Instance.CurrentHeroController().ReadFrom(decrypt);
 		
-		XSingletonMonoObject<MonsterManager>.Instance.Reset();
+		MonsterManager.Instance.Reset();
 	}
 	
 	public void OnSuspend()

@@ -7,9 +7,9 @@ public class HeroInfoExp : XMonoObject
 	{
 		base.OnUpdate ();
 		string s = "Exp : ";
-		s = s.Append(XSingletonMonoObject<ExponentTableManager>.Instance.StringTable().ValueToStringWithExponent(XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().heroData.exp));
+		s = s.Append(ExponentTableManager.Instance.StringTable().ValueToStringWithExponent(HeroManager.Instance.CurrentHeroController().heroData.exp));
 		s = s.Append(" / ");
-		s = s.Append(XSingletonMonoObject<ExponentTableManager>.Instance.StringTable().ValueToStringWithExponent(HeroData.ExpToReachLevel(XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().heroData.level + 1)));
+		s = s.Append(ExponentTableManager.Instance.StringTable().ValueToStringWithExponent(HeroData.ExpToReachLevel(HeroManager.Instance.CurrentHeroController().heroData.level + 1)));
 		GetComponent<Text>().text = s;
 	}
 }

@@ -7,7 +7,7 @@ public class HeroInfoLevel : XMonoObject
 	{
 		base.OnUpdate ();
 		string s = "Level : ";
-		s = s.Append(XSingletonMonoObject<ExponentTableManager>.Instance.StringTable().ValueToStringWithExponent(XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().heroData.level));
+		s = s.Append(ExponentTableManager.Instance.StringTable().ValueToStringWithExponent(HeroManager.Instance.CurrentHeroController().heroData.level));
 		GetComponent<Text>().text = s;
 	}
 }

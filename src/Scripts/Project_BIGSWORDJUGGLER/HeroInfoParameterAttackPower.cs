@@ -7,11 +7,11 @@ public class HeroInfoParameterAttackPower : XMonoObject
 	{
 		base.OnUpdate ();
 		string s = "Attack : ";
-		s = s.Append(XSingletonMonoObject<ExponentTableManager>.Instance.StringTable().ValueToStringWithExponent(
-			XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().heroData.Parameter(HeroParameter.Type.AttackPower).Value())
+		s = s.Append(ExponentTableManager.Instance.StringTable().ValueToStringWithExponent(
+			HeroManager.Instance.CurrentHeroController().heroData.Parameter(HeroParameter.Type.AttackPower).Value())
 			);
 		GetComponent<Text>().text = s;
-		if(XSingletonMonoObject<DungeonTouchManager>.Instance.ValidTouchUnitCount() > 0)
+		if(DungeonTouchManager.Instance.ValidTouchUnitCount() > 0)
 		{
 			GetComponent<Text>().color = XColorHelper.Create(223f / 255f, 72f / 255f, 72f / 255f);
 		}

@@ -20,7 +20,7 @@ public class HeroInfoParameterButton : XMonoObject
 	
 	protected bool LevelUpdateValid()
 	{
-		HeroController controller = XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController();
+		HeroController controller = HeroManager.Instance.CurrentHeroController();
 		if (controller.heroData.TotalPoint() > 0 && controller.heroData.Parameter(type).UpgradePossible())
 		{
 			return true;
@@ -32,7 +32,7 @@ public class HeroInfoParameterButton : XMonoObject
 	protected override void OnUpdate ()
 	{
 		base.OnUpdate ();
-		HeroParameter p = XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().heroData.Parameter(type);
+		HeroParameter p = HeroManager.Instance.CurrentHeroController().heroData.Parameter(type);
 		
 		if(LevelUpdateValid())
 		{
@@ -49,6 +49,6 @@ public class HeroInfoParameterButton : XMonoObject
 	
 	public void OnLevelUpButtonClicked()
 	{
-		XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().heroData.Upgrade(type);
+		HeroManager.Instance.CurrentHeroController().heroData.Upgrade(type);
 	}
 }

@@ -7,10 +7,10 @@ public class HeroInfoParameterCriticalChance : XMonoObject
 	{
 		base.OnUpdate ();
 		string s = "Crit Chance : ";
-		s = s.Append(string.Format("{0:F1}", XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().heroData.Parameter(HeroParameter.Type.CriticalChance).Value() * 100f));
+		s = s.Append(string.Format("{0:F1}", HeroManager.Instance.CurrentHeroController().heroData.Parameter(HeroParameter.Type.CriticalChance).Value() * 100f));
 		s = s.Append("%");
 		GetComponent<Text>().text = s;
-		if(XSingletonMonoObject<DungeonTouchManager>.Instance.ValidTouchUnitCount() > 0)
+		if(DungeonTouchManager.Instance.ValidTouchUnitCount() > 0)
 		{
 			GetComponent<Text>().color = XColorHelper.Create(223f / 255f, 72f / 255f, 72f / 255f);
 		}

@@ -7,13 +7,13 @@ public class HeroInfoParameterCriticalDamage : XMonoObject
 	{
 		base.OnUpdate ();
 		string s = "Crit Damage : ";
-		s = s.Append(XSingletonMonoObject<ExponentTableManager>.Instance.StringTable().ValueToStringWithExponent(
-			XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().heroData.Parameter(HeroParameter.Type.CriticalDamage).Value() * 100f
+		s = s.Append(ExponentTableManager.Instance.StringTable().ValueToStringWithExponent(
+			HeroManager.Instance.CurrentHeroController().heroData.Parameter(HeroParameter.Type.CriticalDamage).Value() * 100f
 			)
 			);
 		s = s.Append("%");
 		GetComponent<Text>().text = s;
-		if(XSingletonMonoObject<DungeonTouchManager>.Instance.ValidTouchUnitCount() > 0)
+		if(DungeonTouchManager.Instance.ValidTouchUnitCount() > 0)
 		{
 			GetComponent<Text>().color = XColorHelper.Create(223f / 255f, 72f / 255f, 72f / 255f);
 		}

@@ -6,6 +6,6 @@ public class HeroInfoSoulPoint : XMonoObject
 	protected override void OnUpdate ()
 	{
 		base.OnUpdate ();
-		GetComponent<Text>().text = "Soul Point : ".Append(XSingletonMonoObject<ExponentTableManager>.Instance.StringTable().ValueToStringWithExponent(XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().heroData.soulPoint));
+		GetComponent<Text>().text = "Soul Point : ".Append(ExponentTableManager.Instance.StringTable().ValueToStringWithExponent(HeroManager.Instance.CurrentHeroController().heroData.soulPoint));
 	}
 }

@@ -6,6 +6,6 @@ public class HeroInfoUpgradePoint : XMonoObject
 	protected override void OnUpdate ()
 	{
 		base.OnUpdate ();
-		GetComponent<Text>().text = "Upgrade Point : ".Append(XSingletonMonoObject<ExponentTableManager>.Instance.StringTable().ValueToStringWithExponent(XSingletonMonoObject<HeroManager>.Instance.CurrentHeroController().heroData.upgradePoint));
+		GetComponent<Text>().text = "Upgrade Point : ".Append(ExponentTableManager.Instance.StringTable().ValueToStringWithExponent(HeroManager.Instance.CurrentHeroController().heroData.upgradePoint));
 	}
 }

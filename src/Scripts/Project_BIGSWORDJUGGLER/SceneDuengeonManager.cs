@@ -5,15 +5,15 @@ public class SceneDuengeonManager : XMonoObject
 	public GameObject prefabTouchEffect;
 
 	protected override void OnAwake() {
-		base .OnAwake ();
-		XSingletonMonoObject<DungeonManager>.Instance.WakeUp ();
-		XSingletonMonoObject<HeroManager>.Instance.WakeUp ();
-		XSingletonMonoObject<MonsterManager>.Instance.WakeUp ();
-		XSingleton<GameSaveDataManager>.Instance.LoadFromFile ();
-		XSingletonMonoObject<TouchEffectManager>.Instance.WakeUp ();
+		base.OnAwake ();
+		DungeonManager.Instance.WakeUp ();
+		HeroManager.Instance.WakeUp ();
+		MonsterManager.Instance.WakeUp ();
+		GameSaveDataManager.Instance.LoadFromFile ();
+		TouchEffectManager.Instance.WakeUp ();
 
-		XSingleton<XAdmobBanner>.Instance.CallAwake ("YOUR_BANNER_AD_UNIT_ID");
-		XSingleton<XAdmobInterstitial>.Instance.CallAwake ("YOUR_INTERSTITIAL_AD_UNIT_ID");
-		XSingleton<XAdmobInterstitial>.Instance.AutoShow (true, 600f);
+		XAdmobBanner.Instance.CallAwake ("YOUR_BANNER_AD_UNIT_ID");
+		XAdmobInterstitial.Instance.CallAwake ("YOUR_INTERSTITIAL_AD_UNIT_ID");
+		XAdmobInterstitial.Instance.AutoShow (true, 600f);
 	}
 }
