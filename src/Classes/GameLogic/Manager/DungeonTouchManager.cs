@@ -33,19 +33,17 @@ public class DungeonTouchManager : XSingletonMonoObject<DungeonTouchManager>
         if (ValidTouchUnitCount() >= 10)
             return;
 
-        List<XInputUnit> touchUnitList = XInputManager.Instance.ValidUnitList(XInputUnit.State.Pressed);
-        bool touched = false;
+        List<XInputUnit> inputUnitList = XInputManager.Instance.ValidUnitList(XInputUnit.State.Pressed);
         RectTransform rectTransformInteractableRange = GameObject.Find("Canvas").transform.FindChild("BattleField").gameObject.GetComponent<RectTransform>();
         Rect rectInteractableRange = rectTransformInteractableRange.RectScreenCoordinate();
 
-        foreach (var touchUnit in touchUnitList)
+        foreach (var inputUnit in inputUnitList)
         {
-            if(rectInteractableRange.Contains(touchUnit.RecordCurrent().positionPixel))
+            if(rectInteractableRange.Contains(inputUnit.RecordCurrent().positionPixel))
             {
-                DungeonTouchUnit unit = new DungeonTouchUnit();
-                this.touchUnitList.Add(new DungeonTouchUnit());
+                touchUnitList.Add(new DungeonTouchUnit());
 
-                TouchEffectManager.Instance.Generate(touchUnit.RecordCurrent().positionPixel);
+                TouchEffectManager.Instance.Generate(inputUnit.RecordCurrent().positionPixel);
             }
         }
     }
