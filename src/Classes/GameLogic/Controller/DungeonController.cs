@@ -21,8 +21,7 @@ public class DungeonController : XMonoObject, IXMemoryStream
     }
     public void ReadFrom(XMemoryStream memoryStream)
     {
-        int 
-            saveFileVersionLoaded = memoryStream.ReadInt();
+        int saveFileVersionLoaded = memoryStream.ReadInt();
         distance = memoryStream.ReadDouble();
     }
 

@@ -28,8 +28,7 @@ public class HeroController : XMonoObject, IXMemoryStream
     }
     public void ReadFrom(XMemoryStream memoryStream)
     {
-        int 
-            saveFileVersionLoaded = memoryStream.ReadInt();
+        int saveFileVersionLoaded = memoryStream.ReadInt();
         heroData = memoryStream.ReadIXMemoryStreamInterface<HeroData>();
     }
 

@@ -24,8 +24,7 @@ public class HeroData : IXMemoryStream
 
     public void ReadFrom(XMemoryStream memoryStream)
     {
-        int 
-            saveFileVersionLoaded = memoryStream.ReadInt();
+        int saveFileVersionLoaded = memoryStream.ReadInt();
         level = memoryStream.ReadDouble();
         soulPoint = memoryStream.ReadDouble();
         upgradePoint = memoryStream.ReadDouble();

@@ -28,8 +28,7 @@ public class HeroParameter : IXMemoryStream
     }
     public void ReadFrom(XMemoryStream memoryStream)
     {
-        int 
-            saveFileVersionLoaded = memoryStream.ReadInt();
+        int saveFileVersionLoaded = memoryStream.ReadInt();
         type = (HeroParameter.Type)memoryStream.ReadInt();
         soulPoint = memoryStream.ReadInt();
         upgradePoint = memoryStream.ReadInt();
