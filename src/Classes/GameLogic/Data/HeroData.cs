@@ -65,8 +65,7 @@ public class HeroData : IXMemoryStream
         parameterList = new List<HeroParameter>();
         for (int index = 0; index < (int)HeroParameter.Type.Max; index++)
         {
-            HeroParameter temp = new HeroParameter((HeroParameter.Type)index);
-            parameterList.Add(temp);
+            parameterList.Add(new HeroParameter((HeroParameter.Type)index));
         }
     }
 

@@ -9,8 +9,7 @@ public static class XVector3Extension
 
 	public static Vector2 ToVector2 (this Vector3 thisVector)
 	{
-		Vector2 temp = (Vector2)thisVector;
-		return temp;
+		return thisVector;
 	}
 	
 	public static Vector3 Clone (this Vector3 thisVector)
