@@ -15,7 +15,7 @@ public class XMonoObject : MonoBehaviour
 	// OnTouch comes first in a frame that holds new touches
 	void Update ()
 	{
-		if (XSingletonMonoObject<XInputManager>.Instance.ValidUnitList(XInputUnit.State.Pressed).Count > 0)
+		if (XInputManager.Instance.ValidUnitList(XInputUnit.State.Pressed).Count > 0)
 			OnTouch();
 		OnUpdate();
 	}
